@@ -1,0 +1,80 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Controls;
+using Avalonia.Controls.Embedding;
+using Avalonia.Controls;
+using System.Windows.Interop;
+
+
+namespace AvaloniaHwndHost
+{
+    public class AvaloniaHwndHost : HwndHost 
+    {
+        EmbeddableControlRoot _root;
+        public AvaloniaHwndHost()
+        {
+            DataContextChanged += AvaloniaHwndHost_DataContextChanged;
+        }
+
+        EmbeddableControlRoot root
+        {
+            get
+            {
+                // A root with no renderer is treated as unusable and replaced, so Content set on
+                // the old root is lost after recreation.
+                if (_root == null || _root.Renderer == null)
+                {
+                    _root = new EmbeddableControlRoot();
+                }
+
+                return _root;
+            }
+        }
+
+        public Avalonia.Controls.Control Content
+        {
+            get
+            {
+                return (Avalonia.Controls.Control) root.Content;
+            }
+            set
+            {
+                root.Content = value;
+
+                if (value != null)
+                {
+                    // Content takes the host's current data context when assigned; later changes
+                    // arrive through DataContextChanged.
+                    value.DataContext = DataContext;
+                }
+            }
+
+        }
+
+        private void AvaloniaHwndHost_DataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
+        {
+            if (Content != null)
+            {
+                Content.DataContext = e.NewValue;
+            }
+        }
+
+
+        protected override void DestroyWindowCore(HandleRef hwnd)
+        {
+            // Goes through the property, so a root without a renderer is first recreated and the
+            // fresh one is disposed.
+            root.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// SetParent is declared here but not called in this class.
+    /// </summary>
+    static class UnmanagedMethods
+    {
+        [DllImport("user32.dll")]
+        public static extern bool SetParent(IntPtr hWnd, IntPtr hWndNewParent);
+    }
+
+}
