@@ -22,7 +22,8 @@ namespace AvaloniaHwndHost
             {
                 // A root with no renderer is treated as unusable and replaced, so Content set on
                 // the old root is lost after recreation.
-                if (_root == null || _root.Renderer == null)
+                // A closed or disposed root has lost its platform implementation, and with it its renderer.
+                if (_root == null || _root.PlatformImpl == null)
                 {
                     _root = new EmbeddableControlRoot();
                 }
@@ -60,6 +61,16 @@ namespace AvaloniaHwndHost
         }
 
 
+        protected override HandleRef BuildWindowCore(HandleRef hwndParent)
+        {
+            root.Prepare();
+            root.StartRendering();
+            var handle = root.TryGetPlatformHandle().Handle;
+            // The root's native window becomes a child of the WPF parent.
+            UnmanagedMethods.SetParent(handle, hwndParent.Handle);
+            return new HandleRef(root, handle);
+        }
+
         protected override void DestroyWindowCore(HandleRef hwnd)
         {
             // Goes through the property, so a root without a renderer is first recreated and the
@@ -69,7 +80,7 @@ namespace AvaloniaHwndHost
     }
 
     /// <summary>
-    /// SetParent is declared here but not called in this class.
+    /// BuildWindowCore calls SetParent to put the Avalonia root's window under the WPF parent.
     /// </summary>
     static class UnmanagedMethods
     {

@@ -5,7 +5,6 @@ using Avalonia.Interactivity;
 using Avalonia.Markup.Xaml;
 using Avalonia.ReactiveUI;
 using DesktopUI2.ViewModels;
-using Material.Dialog;
 using ReactiveUI;
 
 namespace DesktopUI2.Views.Settings

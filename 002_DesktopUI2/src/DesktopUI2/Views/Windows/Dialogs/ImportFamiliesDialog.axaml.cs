@@ -44,14 +44,8 @@ namespace DesktopUI2.Views.Windows.Dialogs
 
     public Task<TResult> ShowDialog<TResult>()
     {
-      MainViewModel.Instance.DialogBody = this;
       ImportFamiliesDialog.Instance = this;
-      TaskCompletionSource<TResult> result = new TaskCompletionSource<TResult>();
-      // Take(1) completes after the first Closed event, so only that close sets the result;
-      // without it a second close would call SetResult twice and throw. A null result becomes
-      // default(TResult).
-      Observable.FromEventPattern<EventHandler, EventArgs>((Action<EventHandler>) (x => this.Closed += x), (Action<EventHandler>) (x => this.Closed -= x)).Take<System.Reactive.EventPattern<EventArgs>>(1).Subscribe<System.Reactive.EventPattern<EventArgs>>((Action<System.Reactive.EventPattern<EventArgs>>) (_ => result.SetResult((TResult) (this._dialogResult ?? (object) default (TResult)))));
-      return result.Task;
+      return DialogUserControl.Show<TResult>(this, () => _dialogResult);
     }
 
     public void Close(object dialogResult)
