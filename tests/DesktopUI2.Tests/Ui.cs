@@ -18,6 +18,7 @@ namespace DesktopUI2.Tests
     {
       var window = new Window { Width = 900, Height = 900, Content = content, DataContext = dataContext };
       window.Show();
+      window.Activate();
       Settle(window);
       return window;
     }
@@ -51,7 +52,7 @@ namespace DesktopUI2.Tests
       Settle(window);
     }
 
-    public static void Click(this Control control)
+    public static void Press(this Control control)
     {
       var window = TopLevel.GetTopLevel(control);
       var point = Center(control, window);
@@ -64,7 +65,7 @@ namespace DesktopUI2.Tests
     public static void Type(this Control control, string text)
     {
       var window = TopLevel.GetTopLevel(control);
-      control.Focus();
+      control.Press();
       window.KeyTextInput(text);
       Settle(window);
     }
