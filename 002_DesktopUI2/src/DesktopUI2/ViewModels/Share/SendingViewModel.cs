@@ -1,8 +1,6 @@
 using System.Diagnostics;
-using System.Linq;
 using System.Reactive;
-using Avalonia;
-using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Input.Platform;
 using ReactiveUI;
 
 namespace DesktopUI2.ViewModels.Share
@@ -18,11 +16,7 @@ namespace DesktopUI2.ViewModels.Share
     {
       HostScreen = hostScreen;
       ViewOnlineCommand = ReactiveCommand.Create(() => { Process.Start(new ProcessStartInfo(Url) { UseShellExecute = true }); });
-      CopyCommand = ReactiveCommand.CreateFromTask(async () =>
-      {
-        var window = (Application.Current.ApplicationLifetime as IClassicDesktopStyleApplicationLifetime)?.Windows.First(w => w.DataContext == HostScreen);
-        await window.Clipboard.SetTextAsync(Url);
-      });
+      CopyCommand = ReactiveCommand.CreateFromTask(() => Clipboard.SetTextAsync(Url));
     }
 
     public IScreen HostScreen { get; }
@@ -35,6 +29,11 @@ namespace DesktopUI2.ViewModels.Share
     /// The address of what the host sent.
     /// </summary>
     public string Url { get; set; }
+
+    /// <summary>
+    /// The clipboard of the window that shows the page, which the page hands on.
+    /// </summary>
+    public IClipboard Clipboard { get; set; }
 
     public bool SendComplete
     {

@@ -1,3 +1,4 @@
+using Avalonia.Controls;
 using Avalonia.Markup.Xaml;
 using Avalonia.ReactiveUI;
 using DesktopUI2.ViewModels.Share;
@@ -10,6 +11,8 @@ namespace DesktopUI2.Views.Pages.ShareControls
     public Sending()
     {
       this.InitializeComponent();
+      // Copy URL puts the address on the clipboard of the window that shows this page.
+      AttachedToVisualTree += (_, e) => ViewModel.Clipboard = ((TopLevel)e.Root).Clipboard;
     }
 
     /// <summary>
