@@ -1,4 +1,5 @@
 using Avalonia.Controls;
+using Avalonia.Input.Platform;
 using Avalonia.Headless.XUnit;
 using DesktopUI2.ViewModels.Share;
 using DesktopUI2.Views;
@@ -37,7 +38,7 @@ namespace DesktopUI2.Tests
       Ui.Settle(window);
       Assert.True(page.Shows("Done 🎉! Your model has been shared successfully"));
       page.Find<Button>(b => b.Command == share.Sending.CopyCommand).Press();
-      Assert.Equal("http://localhost/streams/abc", window.Clipboard.GetTextAsync().Result);
+      Assert.Equal("http://localhost/streams/abc", window.Clipboard.TryGetTextAsync().Result);
     }
   }
 }
