@@ -10,7 +10,7 @@ namespace DesktopUI2.ViewModels
   /// </summary>
   public class SettingViewModel : ReactiveObject
   {
-    public SettingViewModel(ISetting setting)
+    public SettingViewModel(Setting setting)
     {
       Setting = setting;
       if (setting is ListBoxSetting)
@@ -19,7 +19,7 @@ namespace DesktopUI2.ViewModels
         SettingView = new CheckBoxSettingView { DataContext = this };
     }
 
-    public ISetting Setting { get; }
+    public Setting Setting { get; }
 
     /// <summary>
     /// The value picked for a list setting, kept in the setting.

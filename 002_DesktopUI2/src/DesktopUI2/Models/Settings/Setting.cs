@@ -3,17 +3,17 @@ namespace DesktopUI2.Models.Settings
   /// <summary>
   /// A setting that the host offers in the Settings window.
   /// </summary>
-  public interface ISetting
+  public abstract class Setting
   {
-    string Name { get; }
+    public string Name { get; set; }
 
-    string Description { get; }
+    public string Description { get; set; }
 
     /// <summary>
     /// The name of the setting's icon kind.
     /// </summary>
-    string Icon { get; }
+    public string Icon { get; set; }
 
-    string Summary { get; }
+    public string Summary { get; set; }
   }
 }
