@@ -110,11 +110,11 @@ namespace CompiledAvaloniaXaml
                 // the buttons.
                 var clipFigure = new PathFigure { IsClosed = true, StartPoint = new Point(0, 0) };
                 clipFigure.Segments.Add(new LineSegment { Point = new Point(180, 0) });
-                clipFigure.Segments.Add(new ArcSegment { Point = new Point(200, 20), Size = new Size(20, 20) });
-                clipFigure.Segments.Add(new ArcSegment { Point = new Point(180, 40), Size = new Size(20, 20) });
+                clipFigure.Segments.Add(new ArcSegment { Point = new Point(200, 20), Size = new Size(20, 20), SweepDirection = SweepDirection.Clockwise });
+                clipFigure.Segments.Add(new ArcSegment { Point = new Point(180, 40), Size = new Size(20, 20), SweepDirection = SweepDirection.Clockwise });
                 clipFigure.Segments.Add(new LineSegment { Point = new Point(20, 40) });
-                clipFigure.Segments.Add(new ArcSegment { Point = new Point(0, 20), Size = new Size(20, 20) });
-                clipFigure.Segments.Add(new ArcSegment { Point = new Point(20, 0), Size = new Size(20, 20) });
+                clipFigure.Segments.Add(new ArcSegment { Point = new Point(0, 20), Size = new Size(20, 20), SweepDirection = SweepDirection.Clockwise });
+                clipFigure.Segments.Add(new ArcSegment { Point = new Point(20, 0), Size = new Size(20, 20), SweepDirection = SweepDirection.Clockwise });
                 var clip = new PathGeometry();
                 clip.Figures.Add(clipFigure);
                 progressBar.Clip = clip;

@@ -151,11 +151,11 @@ namespace CompiledAvaloniaXaml
                 // ends. Starting at (0,0), the line runs to x=180, two arcs reach (200,20) and
                 // (180,40), the bottom line runs back to x=20, and two arcs close at (20,0). This
                 // matches a 200x40 bar.
-                figure.Segments.Add(new ArcSegment { Point = new Point(200d, 20d), Size = new Size(20d, 20d) });
-                figure.Segments.Add(new ArcSegment { Point = new Point(180d, 40d), Size = new Size(20d, 20d) });
+                figure.Segments.Add(new ArcSegment { Point = new Point(200d, 20d), Size = new Size(20d, 20d), SweepDirection = SweepDirection.Clockwise });
+                figure.Segments.Add(new ArcSegment { Point = new Point(180d, 40d), Size = new Size(20d, 20d), SweepDirection = SweepDirection.Clockwise });
                 figure.Segments.Add(new LineSegment { Point = new Point(20d, 40d) });
-                figure.Segments.Add(new ArcSegment { Point = new Point(0d, 20d), Size = new Size(20d, 20d) });
-                figure.Segments.Add(new ArcSegment { Point = new Point(20d, 0d), Size = new Size(20d, 20d) });
+                figure.Segments.Add(new ArcSegment { Point = new Point(0d, 20d), Size = new Size(20d, 20d), SweepDirection = SweepDirection.Clockwise });
+                figure.Segments.Add(new ArcSegment { Point = new Point(20d, 0d), Size = new Size(20d, 20d), SweepDirection = SweepDirection.Clockwise });
 
                 var geometry = new PathGeometry();
                 geometry.Figures.Add(figure);
