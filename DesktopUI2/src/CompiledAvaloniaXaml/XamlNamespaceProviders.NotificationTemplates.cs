@@ -93,7 +93,7 @@ namespace CompiledAvaloniaXaml
                 // The template is chosen by item type: notifications get the title and message
                 // layout, and plain strings get the separate builder.
                 items.DataTemplates.Add(new FuncDataTemplate<INotification>((notification, scope) => (IControl)NotificationItemClosure.Build(serviceProvider)));
-                items.DataTemplates.Add(new FuncDataTemplate<string>((text, scope) => (IControl)NotificationManagerBuilder.Build(serviceProvider)));
+                items.DataTemplates.Add(new FuncDataTemplate<string>((text, scope) => (IControl)NotificationTextClosure.Build(serviceProvider)));
 
                 return items;
             }

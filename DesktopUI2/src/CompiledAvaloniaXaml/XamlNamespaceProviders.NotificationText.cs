@@ -9,7 +9,7 @@ namespace CompiledAvaloniaXaml
     {
         private partial class NotificationManagerClosure
         {
-            private class NotificationManagerBuilder
+            private class NotificationTextClosure
             {
                 public static object Build(IServiceProvider serviceProvider)
                 {

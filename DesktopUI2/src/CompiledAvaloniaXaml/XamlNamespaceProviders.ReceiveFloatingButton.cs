@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
 
     internal partial class XamlNamespaceProviders
     {
-        private class XamlClosure_3
+        private class ReceiveFloatingButtonTemplate
         {
             public static object Build(IServiceProvider serviceProvider)
             {

@@ -20,7 +20,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class XamlNamespaceProviders {
         //Styles/Button.xaml
-        private class XamlClosure_4
+        private class ReceiveTextButtonTemplate
         {
             private const MaterialIconKind ReceiveIconKind = (MaterialIconKind)2212;
             private const MaterialIconKind CancelIconKind = (MaterialIconKind)1860;

@@ -9,7 +9,7 @@ namespace CompiledAvaloniaXaml
         /// cell, a grid with the progress ring and cancel button. Visibility bindings decide which
         /// layer shows.
         /// </summary>
-        private class XamlClosure_1
+        private class SendFloatingButtonTemplate
         {
             public static object Build(global::System.IServiceProvider sp)
             {

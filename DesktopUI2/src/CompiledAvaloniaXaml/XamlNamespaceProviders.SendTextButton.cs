@@ -15,7 +15,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class XamlNamespaceProviders
     {
-        private class XamlClosure_2
+        private class SendTextButtonTemplate
         {
             public static object Build(IServiceProvider serviceProvider)
             {
