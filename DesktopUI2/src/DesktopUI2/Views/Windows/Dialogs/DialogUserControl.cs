@@ -45,7 +45,7 @@ namespace DesktopUI2.Views.Windows.Dialogs
       // Take(1) completes after the first Closed event, so only that close sets the result;
       // without it a second close would call SetResult twice and throw. A null result becomes
       // default(TResult).
-      Observable.FromEventPattern<EventHandler, EventArgs>((Action<EventHandler>) (x => closeable.Closed += x), (Action<EventHandler>) (x => closeable.Closed -= x)).Take<System.Reactive.EventPattern<EventArgs>>(1).Subscribe<System.Reactive.EventPattern<EventArgs>>((Action<System.Reactive.EventPattern<EventArgs>>) (_ => result.SetResult((TResult) (dialogResult() ?? (object) default (TResult)))));
+      Observable.FromEventPattern<EventHandler, EventArgs>(x => closeable.Closed += x, x => closeable.Closed -= x).Take(1).Subscribe(_ => result.SetResult((TResult)(dialogResult() ?? default(TResult))));
       return result.Task;
     }
   }
