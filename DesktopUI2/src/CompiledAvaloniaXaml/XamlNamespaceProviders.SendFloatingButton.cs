@@ -38,14 +38,14 @@ namespace CompiledAvaloniaXaml
                 }
 
                 __rootContext.IntermediateRoot = new global::Avalonia.Controls.Grid();
-                var this_i = (global::Avalonia.Controls.Grid)__rootContext.IntermediateRoot;
-                ((global::System.ComponentModel.ISupportInitialize)(this_i)).BeginInit();
-                __rootContext.PushParent(this_i);
-                this_i.Margin = new global::Avalonia.Thickness(4d, 4d, 4d, 4d);
+                var root = (global::Avalonia.Controls.Grid)__rootContext.IntermediateRoot;
+                ((global::System.ComponentModel.ISupportInitialize)(root)).BeginInit();
+                __rootContext.PushParent(root);
+                root.Margin = new global::Avalonia.Thickness(4d, 4d, 4d, 4d);
 
                 var sendButton = new global::Material.Styles.FloatingButton();
                 ((global::System.ComponentModel.ISupportInitialize)(sendButton)).BeginInit();
-                this_i.Children.Add(sendButton);
+                root.Children.Add(sendButton);
                 __rootContext.PushParent(sendButton);
                 sendButton.VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
                 BindReflection(sendButton, global::Avalonia.Controls.Button.CommandProperty, new global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension("SendCommand") { FallbackValue = null });
@@ -103,7 +103,7 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)(progressGrid)).BeginInit();
                 // Added after the send button, so the progress grid draws on top of it in the same
                 // cell.
-                this_i.Children.Add(progressGrid);
+                root.Children.Add(progressGrid);
                 __rootContext.PushParent(progressGrid);
 
                 var progressBar = new global::Avalonia.Controls.ProgressBar();
@@ -166,8 +166,8 @@ namespace CompiledAvaloniaXaml
                 // The last pop empties the parent stack that began with the root grid; EndInit
                 // then runs on the outermost object after all children are finished.
                 __rootContext.PopParent();
-                ((global::System.ComponentModel.ISupportInitialize)(this_i)).EndInit();
-                return this_i;
+                ((global::System.ComponentModel.ISupportInitialize)(root)).EndInit();
+                return root;
             }
         }
     }
