@@ -151,8 +151,8 @@ namespace CompiledAvaloniaXaml
                 // The binding is pushed as parent while the static resource resolves, and popped
                 // right after.
                 ctx.PushParent(inputGestureBinding);
-                var keyGestureConverter = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension((object)"KeyGestureConverter");
-                ctx.ProvideTargetProperty = XamlIlHelpers.aqa();
+                var keyGestureConverter = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("KeyGestureConverter");
+                ctx.ProvideTargetProperty = XamlIlHelpers.ConverterPropertyInfo();
                 object keyGestureConverterValue = keyGestureConverter.ProvideValue(ctx);
                 ctx.ProvideTargetProperty = null;
                 // The resource must implement IValueConverter, or this cast throws while the

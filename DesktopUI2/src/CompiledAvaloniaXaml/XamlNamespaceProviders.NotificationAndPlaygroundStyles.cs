@@ -8,7 +8,7 @@ namespace CompiledAvaloniaXaml {
 
         public static void PopulateNotificationCardStyles(global::System.IServiceProvider provider, global::Avalonia.Styling.Styles target) {
             XamlIlContext.Context<global::Avalonia.Styling.Styles> context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(provider, new global::System.Object[] {
-                        ((global::System.Object)(XamlNamespaceProviders.ft.Singleton))}, "avares://DesktopUI2/Styles/NotificationCard.xaml");
+                        XamlNamespaceProviders.NotificationCardNamespaceInfoProvider.Singleton}, "avares://DesktopUI2/Styles/NotificationCard.xaml");
             context.RootObject = target;
             context.IntermediateRoot = target;
             context.PushParent(target);
@@ -209,7 +209,7 @@ namespace CompiledAvaloniaXaml {
 
         public static void PopulateNotificationManagerStyles(global::System.IServiceProvider provider, global::Avalonia.Styling.Styles target) {
             XamlIlContext.Context<global::Avalonia.Styling.Styles> context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(provider, new global::System.Object[] {
-                        ((global::System.Object)(XamlNamespaceProviders.fu.Singleton))}, "avares://DesktopUI2/Styles/NotificationManager.xaml");
+                        XamlNamespaceProviders.NotificationManagerNamespaceInfoProvider.Singleton}, "avares://DesktopUI2/Styles/NotificationManager.xaml");
             context.RootObject = target;
             context.IntermediateRoot = target;
             context.PushParent(target);
@@ -265,7 +265,7 @@ namespace CompiledAvaloniaXaml {
 
         public static void PopulatePlaygroundStyles(global::System.IServiceProvider provider, global::Avalonia.Styling.Styles target) {
             XamlIlContext.Context<global::Avalonia.Styling.Styles> context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(provider, new global::System.Object[] {
-                        ((global::System.Object)(XamlNamespaceProviders.fv.Singleton))}, "avares://DesktopUI2/Styles/Playground.xaml");
+                        XamlNamespaceProviders.PlaygroundNamespaceInfoProvider.Singleton}, "avares://DesktopUI2/Styles/Playground.xaml");
             context.RootObject = target;
             context.IntermediateRoot = target;
             context.PushParent(target);
@@ -309,7 +309,7 @@ namespace CompiledAvaloniaXaml {
             // The extension reads the target property from the context only during ProvideValue.
             // It is cleared right afterwards so that later values in the same context do not see a
             // property that belongs to this setter.
-            context.ProvideTargetProperty = XamlIlHelpers.apr();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValuePropertyInfo();
             global::Avalonia.Data.IBinding binding = resource.ProvideValue(((global::System.IServiceProvider)(context)));
             context.ProvideTargetProperty = null;
             setter.Value = binding;

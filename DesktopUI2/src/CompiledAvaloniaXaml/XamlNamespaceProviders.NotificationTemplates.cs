@@ -115,7 +115,7 @@ namespace CompiledAvaloniaXaml
                     var title = new TextBlock();
                     panel.Children.Add(title);
                     title.FontWeight = FontWeight.Medium;
-                    binding = new CompiledBindingExtension(new CompiledBindingPathBuilder().Property(XamlIlHelpers.aqc(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor).Build());
+                    binding = new CompiledBindingExtension(new CompiledBindingPathBuilder().Property(XamlIlHelpers.TitlePropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor).Build());
                     title.Bind(TextBlock.TextProperty, binding);
 
                     var message = new TextBlock();
@@ -124,7 +124,7 @@ namespace CompiledAvaloniaXaml
                     message.MaxHeight = 80;
                     message.Margin = new Thickness(0, 0, 12, 0);
                     message.Opacity = 0.8;
-                    binding = new CompiledBindingExtension(new CompiledBindingPathBuilder().Property(XamlIlHelpers.aqe(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor).Build());
+                    binding = new CompiledBindingExtension(new CompiledBindingPathBuilder().Property(XamlIlHelpers.MessagePropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor).Build());
                     message.Bind(TextBlock.TextProperty, binding);
                     message.TextWrapping = TextWrapping.Wrap;
 
